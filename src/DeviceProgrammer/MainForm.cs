@@ -4,6 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using App.Resources;
+using WFF_GenericHID_Communication_Library;
+using WFF_GenericHID_Test_Application;
 
 namespace DeviceProgrammer
 {
@@ -83,7 +85,7 @@ namespace DeviceProgrammer
 		  SP_CVD = 300,
 		  SP_RFA = 304;
 
-		private HidDevice device;
+		private usbReferenceDevice device;
 
 		private bool
 		  verifyPending,     // compare parameters after the next read
@@ -335,7 +337,7 @@ namespace DeviceProgrammer
 			}
 
 			// The callback is set before Start, so the first connection event finds the handler.
-			device = new HidDevice(0xA600, 0xE2B3);
+			device = new usbReferenceDevice(0xA600, 0xE2B3);
 			((DeviceEvents)device).SetCallback(new DeviceEvents.DeviceEventCallback(OnDeviceChanged));
 			((DeviceEvents)device).Start();
 		}
@@ -451,7 +453,7 @@ namespace DeviceProgrammer
 		private void identityWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			state = ST_OK;
-			if (device.ReadIdentity(PRG_HDR))
+			if (device.RdStatus(PRG_HDR))
 				state = ST_FAIL;
 		}
 
@@ -485,7 +487,7 @@ namespace DeviceProgrammer
 			// the run, and earlier pages stay written.
 			for (byte page = 0; page < 32; page++)
 			{
-				if (device.WritePage(page, DS_RAM, PRG_HDR))
+				if (device.WrConfig(page, DS_RAM, PRG_HDR))
 				{
 					state = ST_FAIL;
 					return;
@@ -519,7 +521,7 @@ namespace DeviceProgrammer
 			state = ST_OK;
 			for (byte page = 0; page < 32; page++)
 			{
-				if (device.ReadPage(page, PRG_HDR))
+				if (device.RdConfig(page, PRG_HDR))
 				{
 					state = ST_FAIL;
 					return;
@@ -872,7 +874,7 @@ namespace DeviceProgrammer
 			bErr = false;
 			for (byte block = 0; block < 23; block++)
 			{
-				if (device.EraseBlock(block, PRG_HDR))
+				if (device.EraseFlash(block, PRG_HDR))
 				{
 					bErr = true;
 					return;
@@ -959,7 +961,7 @@ namespace DeviceProgrammer
 				if (bFrm) rx1.Text += StringTable.GetString86();
 				// Only a false result resets progress and restarts the identity poll stopped in
 				// bTMX_write_Click.
-				if (device.FinishUpdate())
+				if (device.RunFirmware())
 				{
 					if (bFrm) rx1.Text += StringTable.GetString87();
 				}
@@ -976,7 +978,7 @@ namespace DeviceProgrammer
 
 		private void bTMX_finish_Click(object sender, System.EventArgs e)
 		{
-			if (device.FinishUpdate())
+			if (device.RunFirmware())
 			{
 				if (bFrm) rx1.Text += StringTable.GetString90();
 			}
@@ -986,7 +988,7 @@ namespace DeviceProgrammer
 
 		private void bTMX_update_Click(object sender, System.EventArgs e)
 		{
-			if (device.StartUpdate())
+			if (device.RunBootloader())
 			{
 				if (bFrm) rx1.Text += StringTable.GetString92();
 			}
@@ -996,7 +998,7 @@ namespace DeviceProgrammer
 
 		private void bTMX_reset_Click(object sender, System.EventArgs e)
 		{
-			device.Reset();
+			device.LoadDefault();
 		}
 
 		private void param_load_Click(object sender, System.EventArgs e)
@@ -1043,7 +1045,7 @@ namespace DeviceProgrammer
 		{
 			rx1.Text += StringTable.GetString99();
 			PRG_HDR[0] = 13;
-			device.SendCommand(PRG_HDR);
+			device.SndCmd(PRG_HDR);
 		}
 
 		private void clear_log_Click(object sender, System.EventArgs e)
