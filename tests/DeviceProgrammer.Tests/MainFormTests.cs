@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,7 +38,30 @@ namespace DeviceProgrammer.Tests
 			Directory.Delete(folder, true);
 		}
 
-		// Status reply (the identity), then the parameter block, as the device file lays them out.
+		// The identity at the offsets ShowIdentity reads.
+		private static byte[] Status()
+		{
+			byte[] s = new byte[64];
+			s[0] = 7;
+			Encoding.ASCII.GetBytes("ROBO1").CopyTo(s, 4);
+			s[12] = 3;
+			s[13] = 1; s[14] = 2; s[15] = 3;
+			Encoding.ASCII.GetBytes("SN123456").CopyTo(s, 16);
+			s[35] = 1; s[36] = 2;
+			s[37] = 7;
+			s[38] = 9; s[39] = 5;
+			return s;
+		}
+
+		// A parameter block with a SIC code, so that a good read logs GetString79.
+		private static byte[] Block()
+		{
+			byte[] block = new byte[1024];
+			Encoding.ASCII.GetBytes("SIC1").CopyTo(block, 200);
+			return block;
+		}
+
+		// Status reply, then the parameter block, as the device file lays them out.
 		private void Attach(byte[] status, byte[] block)
 		{
 			byte[] data = new byte[64 + 1024];
@@ -44,15 +70,42 @@ namespace DeviceProgrammer.Tests
 			File.WriteAllBytes(deviceFile, data);
 		}
 
+		// As on Program's thread, BackgroundWorker completions are posted to the form's thread.
 		private void Open()
 		{
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			form = new MainForm();
 			form.Show();
 		}
 
+		private FieldInfo Field(string name)
+		{
+			return typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+		}
+
 		private T Get<T>(string name)
 		{
-			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			return (T)Field(name).GetValue(form);
+		}
+
+		private void Set(string name, object value)
+		{
+			Field(name).SetValue(form, value);
+		}
+
+		private object Call(string name, params object[] args)
+		{
+			return typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+		}
+
+		private void Tick()
+		{
+			Call("timer_Tick", null, EventArgs.Empty);
+		}
+
+		private string Log()
+		{
+			return Get<TextBox>("rx1").Text;
 		}
 
 		private void Pump(Func<bool> done)
@@ -63,12 +116,258 @@ namespace DeviceProgrammer.Tests
 			Assert.True(done());
 		}
 
-		[Fact]
-		public void OpensConnectedToTheDeviceFile()
+		private bool Idle()
 		{
-			Attach(new byte[64], new byte[1024]);
+			return Get<bool>("identityIdle") && Get<bool>("writeIdle") && Get<bool>("readIdle");
+		}
+
+		// Stops the identity poll, as bTMX_write_Click does, and waits until no job is queued or running.
+		private void Settle()
+		{
+			Get<Timer>("poll_timer").Enabled = false;
+			Set("identityRequest", false);
+			Pump(() => Idle() && !Get<bool>("readRequest") && !Get<bool>("writeRequest"));
+		}
+
+		[Fact]
+		public void AttachAndDetachSwitchTheConnectedState()
+		{
+			Open();
+			Get<Timer>("timer").Stop();
+			Label stat = Get<Label>("iDEN_stat");
+			Button read = Get<Button>("param_read");
+			Button write = Get<Button>("iDEN_write");
+
+			Attach(Status(), new byte[1024]);
+			Pump(() => stat.Text == "GetString63");
+			Assert.Equal(Color.LawnGreen, stat.ForeColor);
+			Assert.True(read.Enabled && write.Enabled);
+			Assert.True(Get<bool>("readRequest"));
+
+			File.Delete(deviceFile);
+			Pump(() => stat.Text == "GetString64");
+			Assert.Equal(Color.Red, stat.ForeColor);
+			Assert.False(read.Enabled || write.Enabled);
+			Assert.False(Get<bool>("readRequest"));
+		}
+
+		[Fact]
+		public void IdentityShowsTheStatusReplyStartingWith7()
+		{
+			Attach(Status(), new byte[1024]);
+			Open();
+			Settle();
+			Set("identityRequest", true);
+			Tick();
+			Pump(Idle);
+			Assert.StartsWith("ROBO1\0", Get<Label>("lb_name").Text);
+			Assert.Equal("3GetString69GetString71", Get<Label>("lb_hw").Text);
+			Assert.Equal("25GetString728GetString73", Get<Label>("lb_date").Text);
+			Assert.StartsWith("SN123456\0", Get<Label>("lb_serial").Text);
+			Assert.Equal("1GetString742GetString743", Get<Label>("lb_ver").Text);
+			Assert.Equal("09GetString7505", Get<Label>("lb_time").Text);
+
+			byte[] other = Status();
+			other[0] = 0;
+			other[4] = (byte)'X';
+			Attach(other, new byte[1024]);
+			Set("identityRequest", true);
+			Tick();
+			Pump(Idle);
+			Assert.Equal('X', (char)Get<byte[]>("PRG_HDR")[4]);
+			Assert.StartsWith("ROBO1\0", Get<Label>("lb_name").Text);
+		}
+
+		[Fact]
+		public void ReadParametersFillsTheFormAndLogsAFailedRead()
+		{
+			byte[] block = Block();
+			Encoding.ASCII.GetBytes("input1").CopyTo(block, 0);
+			Encoding.ASCII.GetBytes("to address").CopyTo(block, 256);
+			block[64] = 12;
+			block[192] = 0;
+			block[252] = 1;
+			block[288] = 2;
+			Attach(Status(), block);
 			Open();
 			Assert.Equal("GetString63", Get<Label>("iDEN_stat").Text);
+			Pump(() => Log().Contains("GetString79"));
+			Assert.Equal("input1", Get<TextBox>("tb_in1").Text.TrimEnd('\0'));
+			Assert.Equal("to address", Get<TextBox>("tb_to").Text.TrimEnd('\0'));
+			Assert.Equal("12", Get<TextBox>("tb_tcr").Text);
+			Assert.Equal(0, Get<ComboBox>("cb_tmr").SelectedIndex);
+			Assert.Equal(2, Get<ComboBox>("cb_tme").SelectedIndex);
+			Assert.True(Get<CheckBox>("chk_ns").Checked);
+
+			Settle();
+			File.Delete(deviceFile);
+			Get<Button>("param_read").PerformClick();
+			Tick();
+			Pump(() => Log().Contains("GetString80"));
+		}
+
+		[Fact]
+		public void WriteParametersReachesTheDeviceAndIsVerified()
+		{
+			Attach(Status(), Block());
+			Open();
+			Pump(() => Log().Contains("GetString79"));
+			Settle();
+			Get<TextBox>("tb_in1").Text = "hello";
+			Get<TextBox>("tb_amr").Text = "1234";
+			Get<TextBox>("tb_tcr").Text = "42";
+			Get<ComboBox>("cb_tme").SelectedIndex = 3;
+			Get<CheckBox>("chk_bt").Checked = true;
+			Get<Button>("iDEN_write").PerformClick();
+			Tick();
+			Pump(() => Idle() && Log().EndsWith("GetString78GetString79"));
+
+			byte[] block = File.ReadAllBytes(deviceFile).Skip(64).ToArray();
+			Assert.Equal("hello", Encoding.ASCII.GetString(block, 0, 5));
+			Assert.Equal("1234", Encoding.ASCII.GetString(block, 76, 4));
+			Assert.Equal(42, block[64]);
+			Assert.Equal(3, block[288]);
+			Assert.Equal(1, block[248]);
+			Assert.Equal("hello", Get<TextBox>("tb_in1").Text.TrimEnd('\0'));
+
+			Get<TextBox>("tb_tcr").Text = "256";
+			Assert.Throws<OverflowException>(() => Get<Button>("iDEN_write").PerformClick());
+			Assert.False(Get<bool>("writeRequest"));
+		}
+
+		[Fact]
+		public void FormToRamThenRamToFormGivesBackTheFieldsCutToTheirLength()
+		{
+			Open();
+			TextBox in1 = Get<TextBox>("tb_in1");
+			TextBox to = Get<TextBox>("tb_to");
+			TextBox amr = Get<TextBox>("tb_amr");
+			TextBox rec = Get<TextBox>("tb_rec");
+			// The numeric boxes start with the stand-in's names, which are no numbers.
+			Get<TextBox>("tb_tcr").Text = Get<TextBox>("tb_amf").Text = Get<TextBox>("tb_coi").Text = Get<TextBox>("tb_fsr").Text = "1";
+			ComboBox rfa = Get<ComboBox>("cb_rfa");
+			CheckBox bt = Get<CheckBox>("chk_bt");
+			in1.Text = "ABCDEFGHIJKLMNOPQ";
+			to.Text = new string('t', 40);
+			amr.Text = "12345";
+			rec.Text = "200";
+			rfa.SelectedIndex = 2;
+			bt.Checked = true;
+			Call("FormToRam");
+
+			in1.Text = to.Text = amr.Text = "";
+			rec.Text = "0";
+			rfa.SelectedIndex = 0;
+			bt.Checked = false;
+			Call("RamToForm");
+			Assert.Equal("ABCDEFGHIJKLMNO", in1.Text.TrimEnd('\0'));
+			Assert.Equal(new string('t', 31), to.Text.TrimEnd('\0'));
+			Assert.Equal("1234", amr.Text);
+			Assert.Equal("200", rec.Text);
+			Assert.Equal(2, rfa.SelectedIndex);
+			Assert.True(bt.Checked);
+		}
+
+		[Fact]
+		public void FlashChainLeavesTheImageInTheDeviceFlash()
+		{
+			Attach(Status(), new byte[1024]);
+			Open();
+			Settle();
+			byte[] image = Get<byte[]>("BTMX_RAM");
+			for (int i = 0; i < 47104; i++)
+				image[i] = (byte)(i * 7 + i / 256);
+			Set("BTMX_LEN", 47104);
+			Set("NPAGES", 47104 / 32);
+			Call("RestartProgramming", null, EventArgs.Empty);
+			Pump(() => Log().Contains("GetString88") || Log().Contains("GetString87") || Log().Contains("GetString89"));
+			Assert.EndsWith("GetString86GetString88", Log());
+
+			byte[] flash = File.ReadAllBytes(deviceFile).Skip(1088).Take(47104).ToArray();
+			Assert.Equal(image.Take(47104).ToArray(), flash);
+		}
+
+		[Fact]
+		public void Crc16OfTheCheckStringIsBB3D()
+		{
+			Open();
+			ushort crc = 0;
+			foreach (byte b in Encoding.ASCII.GetBytes("123456789"))
+				crc = (ushort)Call("Crc16Update", crc, b);
+			Assert.Equal(0xBB3D, crc);
+		}
+
+		[Fact]
+		public void FirmwareFileWhoseNameDoesNotStartWithGetString82IsRefused()
+		{
+			Open();
+			// The cancelled dialog leaves the default path, GetString81.
+			File.WriteAllBytes("GetString81", new byte[] { 1, 2, 0, 0, 0, 3 });
+			Timer cancel = new Timer();
+			cancel.Interval = 200;
+			cancel.Tick += (sender, e) =>
+			{
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+					dialog.DialogResult = DialogResult.Cancel;
+			};
+			cancel.Start();
+			Get<Button>("bTMX_write").PerformClick();
+			cancel.Stop();
+			Assert.EndsWith("GetString83", Log());
+			Assert.Equal(0, Get<int>("NPAGES"));
+		}
+
+		[Fact]
+		public void BootloaderStartLogsWhetherTheDeviceAnswered()
+		{
+			Attach(Status(), new byte[1024]);
+			Open();
+			Settle();
+			Button update = Get<Button>("bTMX_update");
+			update.PerformClick();
+			Assert.EndsWith("GetString93", Log());
+			File.Delete(deviceFile);
+			update.PerformClick();
+			Assert.EndsWith("GetString92", Log());
+		}
+
+		[Fact]
+		public void TestModeButtonSendsCommand13()
+		{
+			File.WriteAllText("GetString0", "");
+			Attach(Status(), new byte[1024]);
+			Open();
+			Settle();
+			Button allowpr = Get<Button>("allowpr");
+			Assert.True(allowpr.Visible);
+			allowpr.PerformClick();
+			Assert.EndsWith("GetString99", Log());
+			Assert.Equal(13, Get<byte[]>("PRG_HDR")[0]);
+		}
+
+		[Fact]
+		public void RequestAllStartsOneJobATickInOrder()
+		{
+			Attach(Status(), new byte[1024]);
+			Open();
+			Settle();
+			Get<Timer>("timer").Stop();
+			Call("RequestAll", null, EventArgs.Empty);
+
+			Tick();
+			Assert.False(Get<bool>("identityIdle"));
+			Tick();
+			Assert.True(Get<bool>("writeRequest") && Get<bool>("readRequest"));
+			Pump(() => Get<bool>("identityIdle"));
+
+			Tick();
+			Assert.False(Get<bool>("writeIdle"));
+			Assert.True(Get<bool>("readIdle") && Get<bool>("readRequest"));
+			Pump(() => Get<bool>("writeIdle"));
+
+			Tick();
+			Assert.False(Get<bool>("readIdle"));
+			Pump(() => Get<bool>("readIdle"));
 		}
 	}
 }
