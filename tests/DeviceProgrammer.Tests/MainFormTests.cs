@@ -129,6 +129,13 @@ namespace DeviceProgrammer.Tests
 			Pump(() => Idle() && !Get<bool>("readRequest") && !Get<bool>("writeRequest"));
 		}
 
+		private void ReadIdentity()
+		{
+			Set("identityRequest", true);
+			Tick();
+			Pump(Idle);
+		}
+
 		[Fact]
 		public void AttachAndDetachSwitchTheConnectedState()
 		{
@@ -157,9 +164,7 @@ namespace DeviceProgrammer.Tests
 			Attach(Status(), new byte[1024]);
 			Open();
 			Settle();
-			Set("identityRequest", true);
-			Tick();
-			Pump(Idle);
+			ReadIdentity();
 			Assert.StartsWith("ROBO1\0", Get<Label>("lb_name").Text);
 			Assert.Equal("3GetString69GetString71", Get<Label>("lb_hw").Text);
 			Assert.Equal("25GetString728GetString73", Get<Label>("lb_date").Text);
@@ -171,9 +176,7 @@ namespace DeviceProgrammer.Tests
 			other[0] = 0;
 			other[4] = (byte)'X';
 			Attach(other, new byte[1024]);
-			Set("identityRequest", true);
-			Tick();
-			Pump(Idle);
+			ReadIdentity();
 			Assert.Equal('X', (char)Get<byte[]>("PRG_HDR")[4]);
 			Assert.StartsWith("ROBO1\0", Get<Label>("lb_name").Text);
 		}
@@ -343,6 +346,41 @@ namespace DeviceProgrammer.Tests
 			allowpr.PerformClick();
 			Assert.EndsWith("GetString99", Log());
 			Assert.Equal(13, Get<byte[]>("PRG_HDR")[0]);
+		}
+
+		[Fact]
+		public void ReleaseRecordGoesOverTheSerialLine()
+		{
+			File.WriteAllText("GetString0", "");
+			Attach(Status(), new byte[1024]);
+			Open();
+			Settle();
+			ReadIdentity();
+			Button direct = Get<Button>("direct");
+			direct.PerformClick();
+			Assert.EndsWith("GetString103", Log());
+
+			// The stand-in line: a pseudo-terminal named GetString101, its other end copied to record.txt.
+			ProcessStartInfo start = new ProcessStartInfo("socat", "-u pty,link=GetString101,raw,echo=0 OPEN:record.txt,creat");
+			start.UseShellExecute = false;
+			start.WorkingDirectory = folder;
+			Process line = Process.Start(start);
+			try
+			{
+				Pump(() => File.Exists("GetString101"));
+				direct.PerformClick();
+				Assert.EndsWith("GetString102", Log());
+				string record = "GetString104GetString105GetString106" + Get<Label>("lb_serial").Text
+					+ "GetString107GetString108" + DateTime.Now.Month + "GetString109" + DateTime.Now.Year + "GetString110GetString111";
+				Assert.Contains("SN123456", record);
+				Pump(() => File.ReadAllText("record.txt").Length >= record.Length);
+				Assert.Equal(record, File.ReadAllText("record.txt"));
+			}
+			finally
+			{
+				line.Kill();
+				line.WaitForExit();
+			}
 		}
 
 		[Fact]
