@@ -1,5 +1,6 @@
 // Stand-in for the hidden string table: the real strings are hidden from a reader and are not
 // decoded here. Each GetStringN() returns its own name.
+// GetString96 is a file dialog's filter, so its name takes a filter's form: "GetString96|*".
 namespace App.Resources
 {
 	public static class StringTable
@@ -100,7 +101,7 @@ namespace App.Resources
 		public static string GetString93() { return "GetString93"; }
 		public static string GetString94() { return "GetString94"; }
 		public static string GetString95() { return "GetString95"; }
-		public static string GetString96() { return "GetString96"; }
+		public static string GetString96() { return "GetString96|*"; }
 		public static string GetString97() { return "GetString97"; }
 		public static string GetString98() { return "GetString98"; }
 		public static string GetString99() { return "GetString99"; }
