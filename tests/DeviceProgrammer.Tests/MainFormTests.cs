@@ -407,5 +407,90 @@ namespace DeviceProgrammer.Tests
 			Assert.False(Get<bool>("readIdle"));
 			Pump(() => Get<bool>("readIdle"));
 		}
+
+		// Presses the button and answers its file dialog as a user does: the full path in the dialog's
+		// file-name box, then its OK button. Mono's dialog opens in the folder used last; where that is gone,
+		// as each test's folder is, it turns to the Desktop folder, and while that is missing it refuses every file.
+		private void ChooseFile(Button button, string path)
+		{
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+			Timer choose = new Timer();
+			choose.Interval = 200;
+			choose.Tick += (sender, e) =>
+			{
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+				{
+					choose.Stop();
+					dialog.ActiveControl.Text = path;
+					((Button)dialog.AcceptButton).PerformClick();
+				}
+			};
+			choose.Start();
+			try
+			{
+				button.PerformClick();
+			}
+			finally
+			{
+				choose.Stop();
+			}
+		}
+
+		[Fact]
+		public void SaveParametersWritesTheBlockOnScreenToTheChosenFile()
+		{
+			Attach(Status(), Block());
+			Open();
+			Pump(() => Log().Contains("GetString79"));
+			Settle();
+			Get<TextBox>("tb_in2").Text = "saved";
+			string path = Path.Combine(folder, "params.bin");
+			ChooseFile(Get<Button>("param_save"), path);
+
+			byte[] saved = File.ReadAllBytes(path);
+			Assert.Equal(1024, saved.Length);
+			Assert.Equal("saved", Encoding.ASCII.GetString(saved, 16, 5));
+			Assert.Equal("SIC1", Encoding.ASCII.GetString(saved, 200, 4));
+			Assert.EndsWith("GetString98", Log());
+		}
+
+		[Fact]
+		public void LoadParametersFillsTheFormFromTheChosenFile()
+		{
+			Open();
+			byte[] block = new byte[1024];
+			Encoding.ASCII.GetBytes("loaded").CopyTo(block, 0);
+			block[64] = 33;
+			block[252] = 1;
+			string path = Path.Combine(folder, "params.bin");
+			File.WriteAllBytes(path, block);
+			ChooseFile(Get<Button>("param_load"), path);
+
+			Assert.Equal("loaded", Get<TextBox>("tb_in1").Text.TrimEnd('\0'));
+			Assert.Equal("33", Get<TextBox>("tb_tcr").Text);
+			Assert.True(Get<CheckBox>("chk_ns").Checked);
+			Assert.EndsWith("GetString94", Log());
+		}
+
+		[Fact]
+		public void CopySerialPutsTheSerialOnTheClipboard()
+		{
+			Attach(Status(), new byte[1024]);
+			Open();
+			Settle();
+			ReadIdentity();
+			Get<Button>("copy_serial").PerformClick();
+			Assert.StartsWith("SN123456", Clipboard.GetText());
+			Assert.Equal(Get<Label>("lb_serial").Text, Clipboard.GetText());
+		}
+
+		[Fact]
+		public void ClearLogLeavesGetString100()
+		{
+			Open();
+			Get<TextBox>("rx1").Text = "old lines";
+			Get<Button>("clear_log").PerformClick();
+			Assert.Equal("GetString100", Log());
+		}
 	}
 }
