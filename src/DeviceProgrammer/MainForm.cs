@@ -374,8 +374,8 @@ namespace DeviceProgrammer
 
 		/// <summary>
 		/// Identity reply layout: name at bytes 4 to 11, ended by the first zero; hardware value at
-		/// 12; version at 13 to 15; serial from 16; date value at 35 and 36; hour and minute at 38
-		/// and 39.
+		/// 12; version at 13 to 15; serial at 16 to 32, ended by the first zero; date value at 35
+		/// and 36; hour and minute at 38 and 39.
 		/// </summary>
 		private void ShowIdentity()
 		{
@@ -409,7 +409,7 @@ namespace DeviceProgrammer
 
 			s = new byte[17];
 
-			for (int p = 12; p < 30; p++)
+			for (int p = 12; p < 29; p++)
 			{
 				s[p-12] = PRG_HDR[4+p];
 				if (PRG_HDR[4+p] == 0x00)
@@ -621,8 +621,8 @@ namespace DeviceProgrammer
 		private void FormToRam()
 		{
 			// Clearing first gives unused bytes and string tails the value zero. Strings are cut
-			// at 15 characters so each 16-byte field keeps a zero at its end. tb_to is cut at 31
-			// of its 32 bytes, and tb_amr at 4.
+			// at 15 bytes so each 16-byte field keeps a zero at its end. tb_to is cut at 31 of
+			// its 32 bytes, and tb_amr at 4.
 			for (int i = 0; i < 1024; i++) DS_RAM[i] = 0;
 
 			PutString(SP_IN1, tb_in1.Text, 15);
@@ -739,10 +739,11 @@ namespace DeviceProgrammer
 
 		private void PutString(int offset, string text, int maxLen)
 		{
+			// Whole characters are dropped from the end until the UTF-8 bytes fit in maxLen.
+			while (System.Text.Encoding.UTF8.GetByteCount(text) > maxLen)
+				text = text.Substring(0, text.Length - 1);
 			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text);
-			int len = text.Length;
-			if (len > maxLen) len = maxLen;
-			for (int i = 0; i < len; i++)
+			for (int i = 0; i < bytes.Length; i++)
 				DS_RAM[offset + i] = bytes[i];
 		}
 
@@ -751,7 +752,7 @@ namespace DeviceProgrammer
 			byte[] bytes = new byte[len];
 			for (int i = 0; i < len; i++)
 				bytes[i] = DS_RAM[offset + i];
-			return System.Text.Encoding.Default.GetString(bytes);
+			return System.Text.Encoding.UTF8.GetString(bytes);
 		}
 
 		/// <summary>
@@ -867,7 +868,8 @@ namespace DeviceProgrammer
 
 		/// <summary>
 		/// Erase, write and verify run as a chain. Each Completed handler starts the next worker
-		/// only when bErr is clear, so a failure stops the chain.
+		/// only when bErr is clear, so a failure stops the chain. A failed erase or write logs
+		/// GetString89, as a failed verify does, and restarts the identity poll.
 		/// </summary>
 		private void eraseWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
@@ -887,6 +889,11 @@ namespace DeviceProgrammer
 		{
 			if (!bErr)
 				backgroundWorker4.RunWorkerAsync();
+			else
+			{
+				if (bFrm) rx1.Text += StringTable.GetString89();
+				poll_timer.Enabled = true;
+			}
 		}
 
 		/// <summary>
@@ -928,6 +935,11 @@ namespace DeviceProgrammer
 		{
 			if (!bErr)
 				backgroundWorker5.RunWorkerAsync();
+			else
+			{
+				if (bFrm) rx1.Text += StringTable.GetString89();
+				poll_timer.Enabled = true;
+			}
 		}
 
 		private void verifyWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -959,8 +971,8 @@ namespace DeviceProgrammer
 			if (same)
 			{
 				if (bFrm) rx1.Text += StringTable.GetString86();
-				// Only a false result resets progress and restarts the identity poll stopped in
-				// bTMX_write_Click.
+				// After a verified image, only a false result resets progress and restarts the
+				// identity poll stopped in bTMX_write_Click.
 				if (device.RunFirmware())
 				{
 					if (bFrm) rx1.Text += StringTable.GetString87();

@@ -179,6 +179,13 @@ namespace DeviceProgrammer.Tests
 			ReadIdentity();
 			Assert.Equal('X', (char)Get<byte[]>("PRG_HDR")[4]);
 			Assert.StartsWith("ROBO1\0", Get<Label>("lb_name").Text);
+
+			// A serial that fills its 17 bytes, 16 to 32.
+			Encoding.ASCII.GetBytes("SN1234567890ABCDE").CopyTo(other, 16);
+			other[0] = 7;
+			Attach(other, new byte[1024]);
+			ReadIdentity();
+			Assert.Equal("SN1234567890ABCDE", Get<Label>("lb_serial").Text);
 		}
 
 		[Fact]
@@ -216,7 +223,7 @@ namespace DeviceProgrammer.Tests
 			Open();
 			Pump(() => Log().Contains("GetString79"));
 			Settle();
-			Get<TextBox>("tb_in1").Text = "hello";
+			Get<TextBox>("tb_in1").Text = "héllo wörld";
 			Get<TextBox>("tb_amr").Text = "1234";
 			Get<TextBox>("tb_tcr").Text = "42";
 			Get<ComboBox>("cb_tme").SelectedIndex = 3;
@@ -226,12 +233,12 @@ namespace DeviceProgrammer.Tests
 			Pump(() => Idle() && Log().EndsWith("GetString78GetString79"));
 
 			byte[] block = File.ReadAllBytes(deviceFile).Skip(64).ToArray();
-			Assert.Equal("hello", Encoding.ASCII.GetString(block, 0, 5));
+			Assert.Equal("héllo wörld", Encoding.UTF8.GetString(block, 0, 13));
 			Assert.Equal("1234", Encoding.ASCII.GetString(block, 76, 4));
 			Assert.Equal(42, block[64]);
 			Assert.Equal(3, block[288]);
 			Assert.Equal(1, block[248]);
-			Assert.Equal("hello", Get<TextBox>("tb_in1").Text.TrimEnd('\0'));
+			Assert.Equal("héllo wörld", Get<TextBox>("tb_in1").Text.TrimEnd('\0'));
 
 			Get<TextBox>("tb_tcr").Text = "256";
 			Assert.Throws<OverflowException>(() => Get<Button>("iDEN_write").PerformClick());
@@ -243,6 +250,7 @@ namespace DeviceProgrammer.Tests
 		{
 			Open();
 			TextBox in1 = Get<TextBox>("tb_in1");
+			TextBox in2 = Get<TextBox>("tb_in2");
 			TextBox to = Get<TextBox>("tb_to");
 			TextBox amr = Get<TextBox>("tb_amr");
 			TextBox rec = Get<TextBox>("tb_rec");
@@ -251,6 +259,8 @@ namespace DeviceProgrammer.Tests
 			ComboBox rfa = Get<ComboBox>("cb_rfa");
 			CheckBox bt = Get<CheckBox>("chk_bt");
 			in1.Text = "ABCDEFGHIJKLMNOPQ";
+			// Its last character takes bytes 15 and 16 in UTF-8, so it does not fit.
+			in2.Text = "ABCDEFGHIJKLMNé";
 			to.Text = new string('t', 40);
 			amr.Text = "12345";
 			rec.Text = "200";
@@ -258,12 +268,13 @@ namespace DeviceProgrammer.Tests
 			bt.Checked = true;
 			Call("FormToRam");
 
-			in1.Text = to.Text = amr.Text = "";
+			in1.Text = in2.Text = to.Text = amr.Text = "";
 			rec.Text = "0";
 			rfa.SelectedIndex = 0;
 			bt.Checked = false;
 			Call("RamToForm");
 			Assert.Equal("ABCDEFGHIJKLMNO", in1.Text.TrimEnd('\0'));
+			Assert.Equal("ABCDEFGHIJKLMN", in2.Text.TrimEnd('\0'));
 			Assert.Equal(new string('t', 31), to.Text.TrimEnd('\0'));
 			Assert.Equal("1234", amr.Text);
 			Assert.Equal("200", rec.Text);
@@ -288,6 +299,18 @@ namespace DeviceProgrammer.Tests
 
 			byte[] flash = File.ReadAllBytes(deviceFile).Skip(1088).Take(47104).ToArray();
 			Assert.Equal(image.Take(47104).ToArray(), flash);
+
+			// A failed erase or write is logged and restarts the identity poll.
+			File.Delete(deviceFile);
+			Timer poll = Get<Timer>("poll_timer");
+			poll.Enabled = false;
+			Call("RestartProgramming", null, EventArgs.Empty);
+			Pump(() => poll.Enabled);
+			Assert.EndsWith("GetString88GetString89", Log());
+			poll.Enabled = false;
+			Call("StartFlashWrite", null, EventArgs.Empty);
+			Pump(() => poll.Enabled);
+			Assert.EndsWith("GetString89GetString89", Log());
 		}
 
 		[Fact]
