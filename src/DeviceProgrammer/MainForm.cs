@@ -245,7 +245,7 @@ namespace DeviceProgrammer
 			// exception keeps them hidden.
 			try
 			{
-				new StreamReader(StringTable.GetString0());
+				new StreamReader(StringTable.GetString0()).Dispose();
 				allowpr.Visible = true;
 				direct.Visible = true;
 			}
@@ -502,8 +502,11 @@ namespace DeviceProgrammer
 				readRequest = true;
 				verifyPending = true;
 			}
-			else if (bFrm)
-				rx1.Text += StringTable.GetString77();
+			else
+			{
+				if (bFrm) rx1.Text += StringTable.GetString77();
+				if (device.IsConnected()) EnableParamButtons();
+			}
 			writeIdle = true;
 		}
 
@@ -560,8 +563,11 @@ namespace DeviceProgrammer
 				else if (bFrm)
 					rx1.Text += StringTable.GetString80();
 			}
-			else if (bFrm)
-				rx1.Text += StringTable.GetString80();
+			else
+			{
+				if (bFrm) rx1.Text += StringTable.GetString80();
+				if (device.IsConnected()) EnableParamButtons();
+			}
 			readIdle = true;
 		}
 
@@ -795,30 +801,31 @@ namespace DeviceProgrammer
 			}
 
 			int sum, fileSum;
-			BinaryReader br = new BinaryReader(File.Open(path, FileMode.Open));
-			i = 0;
-			sum = 0;
-			// Every byte but the last four is image body. The sum adds the raw file bytes, and
-			// only then is each stored byte XORed with the low eight bits of its index, e.g. index
-			// 300 is XORed with 44. The body must fit in the 128000-byte buffers, and the file
-			// must hold at least four bytes.
-			while (br.BaseStream.Position < br.BaseStream.Length - 4L)
+			using (BinaryReader br = new BinaryReader(File.Open(path, FileMode.Open)))
 			{
-				BTMX_RAM[i] = br.ReadByte();
-				sum += BTMX_RAM[i];
-				BTMX_RAM[i] ^= (byte)i;
-				i++;
+				i = 0;
+				sum = 0;
+				// Every byte but the last four is image body. The sum adds the raw file bytes, and
+				// only then is each stored byte XORed with the low eight bits of its index, e.g.
+				// index 300 is XORed with 44. The body must fit in the 128000-byte buffers, and the
+				// file must hold at least four bytes.
+				while (br.BaseStream.Position < br.BaseStream.Length - 4L)
+				{
+					BTMX_RAM[i] = br.ReadByte();
+					sum += BTMX_RAM[i];
+					BTMX_RAM[i] ^= (byte)i;
+					i++;
+				}
+				// The last four file bytes hold the expected sum, most significant first: 00 01 02
+				// 03 gives 66051.
+				fileSum = br.ReadByte();
+				fileSum <<= 8;
+				fileSum += br.ReadByte();
+				fileSum <<= 8;
+				fileSum += br.ReadByte();
+				fileSum <<= 8;
+				fileSum += br.ReadByte();
 			}
-			// The last four file bytes hold the expected sum, most significant first: 00 01 02 03
-			// gives 66051.
-			fileSum = br.ReadByte();
-			fileSum <<= 8;
-			fileSum += br.ReadByte();
-			fileSum <<= 8;
-			fileSum += br.ReadByte();
-			fileSum <<= 8;
-			fileSum += br.ReadByte();
-			br.Close();
 
 			// The name check comes after the read, so a rejected file still leaves its body in
 			// BTMX_RAM.
@@ -1018,17 +1025,18 @@ namespace DeviceProgrammer
 			OpenFileDialog dlg = new OpenFileDialog();
 			if (dlg.ShowDialog() == DialogResult.OK)
 			{
-				BinaryReader br = new BinaryReader(File.Open(dlg.FileName, FileMode.Open));
-				int i = 0;
-				// The file is copied from offset 0 with no length check, so it must be at most
-				// 1024 bytes. A shorter file leaves the rest of the block as it was. Nothing is
-				// sent to the device.
-				while (br.BaseStream.Position < br.BaseStream.Length)
+				using (BinaryReader br = new BinaryReader(File.Open(dlg.FileName, FileMode.Open)))
 				{
-					DS_RAM[i] = br.ReadByte();
-					i++;
+					int i = 0;
+					// The file is copied from offset 0 with no length check, so it must be at
+					// most 1024 bytes. A shorter file leaves the rest of the block as it was.
+					// Nothing is sent to the device.
+					while (br.BaseStream.Position < br.BaseStream.Length)
+					{
+						DS_RAM[i] = br.ReadByte();
+						i++;
+					}
 				}
-				br.Close();
 				RamToForm();
 				if (bFrm) rx1.Text += StringTable.GetString94();
 			}
