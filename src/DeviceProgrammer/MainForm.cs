@@ -105,24 +105,24 @@ namespace DeviceProgrammer
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button iDEN_read;
-		private System.ComponentModel.BackgroundWorker backgroundWorker;
+		private System.ComponentModel.BackgroundWorker identityWorker;
 		private System.Windows.Forms.Label iDEN_stat;
 		private System.Windows.Forms.Button iDEN_write;
-		private System.ComponentModel.BackgroundWorker backgroundWorker1;
+		private System.ComponentModel.BackgroundWorker writeWorker;
 		private System.Windows.Forms.Timer timer;
-		private System.ComponentModel.BackgroundWorker backgroundWorker2;
+		private System.ComponentModel.BackgroundWorker readWorker;
 		private System.Windows.Forms.Button param_read;
 		private System.Windows.Forms.Button bTMX_write;
 		private System.Windows.Forms.Label lbl_len;
 		private System.Windows.Forms.Label lbl_len_val;
 		private System.Windows.Forms.Label lbl_pages;
 		private System.Windows.Forms.Label lbl_pages_val;
-		private System.ComponentModel.BackgroundWorker backgroundWorker3;
-		private System.ComponentModel.BackgroundWorker backgroundWorker4;
+		private System.ComponentModel.BackgroundWorker eraseWorker;
+		private System.ComponentModel.BackgroundWorker flashWriteWorker;
 		private System.Windows.Forms.Button bTMX_finish;
 		private System.Windows.Forms.Label lbl_prog;
 		private System.Windows.Forms.ProgressBar progressBar1;
-		private System.ComponentModel.BackgroundWorker backgroundWorker5;
+		private System.ComponentModel.BackgroundWorker verifyWorker;
 		private System.Windows.Forms.Label lbl_slash;
 		private System.Windows.Forms.Label lbl_max;
 		private System.Windows.Forms.Button bTMX_update;
@@ -585,7 +585,7 @@ namespace DeviceProgrammer
 				identityIdle = false;
 				try
 				{
-					backgroundWorker.RunWorkerAsync();
+					identityWorker.RunWorkerAsync();
 				}
 				catch
 				{
@@ -596,14 +596,14 @@ namespace DeviceProgrammer
 				writeRequest = false;
 				writeIdle = false;
 				DisableParamButtons();
-				backgroundWorker1.RunWorkerAsync();
+				writeWorker.RunWorkerAsync();
 			}
 			if (readRequest && writeIdle && identityIdle)
 			{
 				readRequest = false;
 				readIdle = false;
 				DisableParamButtons();
-				backgroundWorker2.RunWorkerAsync();
+				readWorker.RunWorkerAsync();
 			}
 			// The flash workers raise progress. ProgressBar.Value throws when given a value
 			// outside 0..Maximum, and the catch keeps the tick going.
@@ -782,7 +782,7 @@ namespace DeviceProgrammer
 		{
 			// Waits, pumping messages, until an identity read in progress ends, then stops the
 			// poll. This keeps identity reads off the device during erase, write and verify.
-			while (backgroundWorker.IsBusy)
+			while (identityWorker.IsBusy)
 				Application.DoEvents();
 			identityRequest = false;
 			poll_timer.Enabled = false;
@@ -869,7 +869,7 @@ namespace DeviceProgrammer
 			// One step per erased block, plus one per page written and one per page read back:
 			// 1472 * 2 + 23 = 2967.
 			progressBar1.Maximum = NPAGES * 2 + 23;
-			backgroundWorker3.RunWorkerAsync();
+			eraseWorker.RunWorkerAsync();
 			lbl_max.Text = System.Convert.ToString(progressBar1.Maximum);
 		}
 
@@ -895,7 +895,7 @@ namespace DeviceProgrammer
 		private void eraseWorker_Completed(object sender, RunWorkerCompletedEventArgs e)
 		{
 			if (!bErr)
-				backgroundWorker4.RunWorkerAsync();
+				flashWriteWorker.RunWorkerAsync();
 			else
 			{
 				if (bFrm) rx1.Text += StringTable.GetString89();
@@ -912,12 +912,12 @@ namespace DeviceProgrammer
 			progress = 0;
 			progressBar1.Value = 0;
 			progressBar1.Maximum = NPAGES * 2 + 40;
-			backgroundWorker3.RunWorkerAsync();
+			eraseWorker.RunWorkerAsync();
 		}
 
 		private void StartFlashWrite(object sender, System.EventArgs e)
 		{
-			backgroundWorker4.RunWorkerAsync();
+			flashWriteWorker.RunWorkerAsync();
 		}
 
 		private void flashWriteWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -941,7 +941,7 @@ namespace DeviceProgrammer
 		private void flashWriteWorker_Completed(object sender, RunWorkerCompletedEventArgs e)
 		{
 			if (!bErr)
-				backgroundWorker5.RunWorkerAsync();
+				verifyWorker.RunWorkerAsync();
 			else
 			{
 				if (bFrm) rx1.Text += StringTable.GetString89();
@@ -1136,24 +1136,24 @@ namespace DeviceProgrammer
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.iDEN_read = new System.Windows.Forms.Button();
-			this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
+			this.identityWorker = new System.ComponentModel.BackgroundWorker();
 			this.iDEN_stat = new System.Windows.Forms.Label();
 			this.iDEN_write = new System.Windows.Forms.Button();
-			this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+			this.writeWorker = new System.ComponentModel.BackgroundWorker();
 			this.timer = new System.Windows.Forms.Timer(this.components);
-			this.backgroundWorker2 = new System.ComponentModel.BackgroundWorker();
+			this.readWorker = new System.ComponentModel.BackgroundWorker();
 			this.param_read = new System.Windows.Forms.Button();
 			this.bTMX_write = new System.Windows.Forms.Button();
 			this.lbl_len = new System.Windows.Forms.Label();
 			this.lbl_len_val = new System.Windows.Forms.Label();
 			this.lbl_pages = new System.Windows.Forms.Label();
 			this.lbl_pages_val = new System.Windows.Forms.Label();
-			this.backgroundWorker3 = new System.ComponentModel.BackgroundWorker();
-			this.backgroundWorker4 = new System.ComponentModel.BackgroundWorker();
+			this.eraseWorker = new System.ComponentModel.BackgroundWorker();
+			this.flashWriteWorker = new System.ComponentModel.BackgroundWorker();
 			this.bTMX_finish = new System.Windows.Forms.Button();
 			this.lbl_prog = new System.Windows.Forms.Label();
 			this.progressBar1 = new System.Windows.Forms.ProgressBar();
-			this.backgroundWorker5 = new System.ComponentModel.BackgroundWorker();
+			this.verifyWorker = new System.ComponentModel.BackgroundWorker();
 			this.lbl_slash = new System.Windows.Forms.Label();
 			this.lbl_max = new System.Windows.Forms.Label();
 			this.bTMX_update = new System.Windows.Forms.Button();
@@ -1272,10 +1272,10 @@ namespace DeviceProgrammer
 			this.iDEN_read.Visible = false;
 			this.iDEN_read.Click += new System.EventHandler(this.iDEN_read_Click);
 			//
-			// backgroundWorker
+			// identityWorker
 			//
-			this.backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.identityWorker_DoWork);
-			this.backgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.identityWorker_Completed);
+			this.identityWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.identityWorker_DoWork);
+			this.identityWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.identityWorker_Completed);
 			//
 			// iDEN_stat
 			//
@@ -1299,19 +1299,19 @@ namespace DeviceProgrammer
 			this.iDEN_write.UseVisualStyleBackColor = true;
 			this.iDEN_write.Click += new System.EventHandler(this.iDEN_write_Click);
 			//
-			// backgroundWorker1
+			// writeWorker
 			//
-			this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.writeWorker_DoWork);
-			this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.writeWorker_Completed);
+			this.writeWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.writeWorker_DoWork);
+			this.writeWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.writeWorker_Completed);
 			//
 			// timer
 			//
 			this.timer.Tick += new System.EventHandler(this.timer_Tick);
 			//
-			// backgroundWorker2
+			// readWorker
 			//
-			this.backgroundWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.readWorker_DoWork);
-			this.backgroundWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.readWorker_Completed);
+			this.readWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.readWorker_DoWork);
+			this.readWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.readWorker_Completed);
 			//
 			// param_read
 			//
@@ -1374,15 +1374,15 @@ namespace DeviceProgrammer
 			this.lbl_pages_val.Text = StringTable.GetString121();
 			this.lbl_pages_val.Visible = false;
 			//
-			// backgroundWorker3
+			// eraseWorker
 			//
-			this.backgroundWorker3.DoWork += new System.ComponentModel.DoWorkEventHandler(this.eraseWorker_DoWork);
-			this.backgroundWorker3.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.eraseWorker_Completed);
+			this.eraseWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.eraseWorker_DoWork);
+			this.eraseWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.eraseWorker_Completed);
 			//
-			// backgroundWorker4
+			// flashWriteWorker
 			//
-			this.backgroundWorker4.DoWork += new System.ComponentModel.DoWorkEventHandler(this.flashWriteWorker_DoWork);
-			this.backgroundWorker4.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.flashWriteWorker_Completed);
+			this.flashWriteWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.flashWriteWorker_DoWork);
+			this.flashWriteWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.flashWriteWorker_Completed);
 			//
 			// bTMX_finish
 			//
@@ -1412,10 +1412,10 @@ namespace DeviceProgrammer
 			this.progressBar1.Size = new System.Drawing.Size(118, 23);
 			this.progressBar1.TabIndex = 33;
 			//
-			// backgroundWorker5
+			// verifyWorker
 			//
-			this.backgroundWorker5.DoWork += new System.ComponentModel.DoWorkEventHandler(this.verifyWorker_DoWork);
-			this.backgroundWorker5.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.verifyWorker_Completed);
+			this.verifyWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.verifyWorker_DoWork);
+			this.verifyWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.verifyWorker_Completed);
 			//
 			// lbl_slash
 			//
