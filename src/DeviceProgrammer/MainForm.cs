@@ -107,7 +107,7 @@ namespace DeviceProgrammer
 		private System.Windows.Forms.Button iDEN_read;
 		private System.ComponentModel.BackgroundWorker identityWorker;
 		private System.Windows.Forms.Label iDEN_stat;
-		private System.Windows.Forms.Button iDEN_write;
+		private System.Windows.Forms.Button param_write;
 		private System.ComponentModel.BackgroundWorker writeWorker;
 		private System.Windows.Forms.Timer timer;
 		private System.ComponentModel.BackgroundWorker readWorker;
@@ -324,7 +324,7 @@ namespace DeviceProgrammer
 				iDEN_read.Text = StringTable.GetString56();
 				groupBox2.Text = StringTable.GetString57();
 				param_read.Text = StringTable.GetString58();
-				iDEN_write.Text = StringTable.GetString59();
+				param_write.Text = StringTable.GetString59();
 				param_load.Text = StringTable.GetString60();
 				param_save.Text = StringTable.GetString61();
 				clear_log.Text = StringTable.GetString62();
@@ -435,13 +435,13 @@ namespace DeviceProgrammer
 
 		private void EnableParamButtons()
 		{
-			iDEN_write.Enabled = true;
+			param_write.Enabled = true;
 			param_read.Enabled = true;
 		}
 
 		private void DisableParamButtons()
 		{
-			iDEN_write.Enabled = false;
+			param_write.Enabled = false;
 			param_read.Enabled = false;
 		}
 
@@ -465,7 +465,7 @@ namespace DeviceProgrammer
 			identityIdle = true;
 		}
 
-		private void iDEN_write_Click(object sender, System.EventArgs e)
+		private void param_write_Click(object sender, System.EventArgs e)
 		{
 			// FormToRam throws FormatException or OverflowException when a numeric box does not
 			// hold a whole number from 0 to 255, and then nothing is queued.
@@ -539,7 +539,7 @@ namespace DeviceProgrammer
 			if (state == ST_OK)
 			{
 				// Only a successful write sets this. The block read back must then match the
-				// snapshot taken in iDEN_write_Click byte for byte.
+				// snapshot taken in param_write_Click byte for byte.
 				if (verifyPending)
 				{
 					verifyPending = false;
@@ -1138,7 +1138,7 @@ namespace DeviceProgrammer
 			this.iDEN_read = new System.Windows.Forms.Button();
 			this.identityWorker = new System.ComponentModel.BackgroundWorker();
 			this.iDEN_stat = new System.Windows.Forms.Label();
-			this.iDEN_write = new System.Windows.Forms.Button();
+			this.param_write = new System.Windows.Forms.Button();
 			this.writeWorker = new System.ComponentModel.BackgroundWorker();
 			this.timer = new System.Windows.Forms.Timer(this.components);
 			this.readWorker = new System.ComponentModel.BackgroundWorker();
@@ -1288,16 +1288,16 @@ namespace DeviceProgrammer
 			this.iDEN_stat.TabIndex = 0;
 			this.iDEN_stat.Text = StringTable.GetString64();
 			//
-			// iDEN_write
+			// param_write
 			//
-			this.iDEN_write.Font = new System.Drawing.Font(StringTable.GetString112(), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.iDEN_write.Location = new System.Drawing.Point(6, 58);
-			this.iDEN_write.Name = StringTable.GetString115();
-			this.iDEN_write.Size = new System.Drawing.Size(132, 23);
-			this.iDEN_write.TabIndex = 18;
-			this.iDEN_write.Text = StringTable.GetString59();
-			this.iDEN_write.UseVisualStyleBackColor = true;
-			this.iDEN_write.Click += new System.EventHandler(this.iDEN_write_Click);
+			this.param_write.Font = new System.Drawing.Font(StringTable.GetString112(), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+			this.param_write.Location = new System.Drawing.Point(6, 58);
+			this.param_write.Name = StringTable.GetString115();
+			this.param_write.Size = new System.Drawing.Size(132, 23);
+			this.param_write.TabIndex = 18;
+			this.param_write.Text = StringTable.GetString59();
+			this.param_write.UseVisualStyleBackColor = true;
+			this.param_write.Click += new System.EventHandler(this.param_write_Click);
 			//
 			// writeWorker
 			//
@@ -1498,7 +1498,7 @@ namespace DeviceProgrammer
 			this.groupBox2.Controls.Add(this.param_load);
 			this.groupBox2.Controls.Add(this.param_save);
 			this.groupBox2.Controls.Add(this.param_read);
-			this.groupBox2.Controls.Add(this.iDEN_write);
+			this.groupBox2.Controls.Add(this.param_write);
 			this.groupBox2.Font = new System.Drawing.Font(StringTable.GetString112(), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 			this.groupBox2.Location = new System.Drawing.Point(505, 452);
 			this.groupBox2.Name = StringTable.GetString141();

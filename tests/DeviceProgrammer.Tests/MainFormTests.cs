@@ -143,7 +143,7 @@ namespace DeviceProgrammer.Tests
 			Get<Timer>("timer").Stop();
 			Label stat = Get<Label>("iDEN_stat");
 			Button read = Get<Button>("param_read");
-			Button write = Get<Button>("iDEN_write");
+			Button write = Get<Button>("param_write");
 
 			Attach(Status(), new byte[1024]);
 			Pump(() => stat.Text == "GetString63");
@@ -228,7 +228,7 @@ namespace DeviceProgrammer.Tests
 			Get<TextBox>("tb_tcr").Text = "42";
 			Get<ComboBox>("cb_tme").SelectedIndex = 3;
 			Get<CheckBox>("chk_bt").Checked = true;
-			Get<Button>("iDEN_write").PerformClick();
+			Get<Button>("param_write").PerformClick();
 			Tick();
 			Pump(() => Idle() && Log().EndsWith("GetString78GetString79"));
 
@@ -241,7 +241,7 @@ namespace DeviceProgrammer.Tests
 			Assert.Equal("héllo wörld", Get<TextBox>("tb_in1").Text.TrimEnd('\0'));
 
 			Get<TextBox>("tb_tcr").Text = "256";
-			Assert.Throws<OverflowException>(() => Get<Button>("iDEN_write").PerformClick());
+			Assert.Throws<OverflowException>(() => Get<Button>("param_write").PerformClick());
 			Assert.False(Get<bool>("writeRequest"));
 		}
 
