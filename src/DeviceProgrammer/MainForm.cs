@@ -427,10 +427,8 @@ namespace DeviceProgrammer
 			lb_ver.Text = data;
 
 			string hour = System.Convert.ToString(PRG_HDR[38]).PadLeft(2,'0');
-			string minute = System.Convert.ToString(PRG_HDR[39]);
-			minute = minute.PadLeft(2,'0');
-			data = hour + StringTable.GetString75() + minute;
-			lb_time.Text = data;
+			string minute = System.Convert.ToString(PRG_HDR[39]).PadLeft(2,'0');
+			lb_time.Text = hour + StringTable.GetString75() + minute;
 		}
 
 		private void EnableParamButtons()
