@@ -115,9 +115,8 @@ namespace WFF_GenericHID_Test_Application
             // bytes 64..95.
             for (Byte I = 0; I < 32; I++)
             {
-                int dd = 32 * DataPart;
                 //Pro vazbu na usb_hid.c implementujeme offset USB_PKT_DATA0
-                outputBuffer[USB_PKT_DATA0 + I] = UsbRamKonfigurace[I + dd];
+                outputBuffer[USB_PKT_DATA0 + I] = UsbRamKonfigurace[I + 32 * DataPart];
             }
 
             //Nastavim zadnou chybu
@@ -220,7 +219,6 @@ namespace WFF_GenericHID_Test_Application
         {
             // Address bytes PAR0..PAR2 are written fresh each call, but for commands that send
             // only PAR0, PAR1 and PAR2 keep the values of the last flash command.
-            UInt32 AdAct = Adresa;  //Adresa je UInt32 takze vysledek taky
 
             // tx paket:
             //      0: command = USB_CMD_WRITEFLASH
@@ -237,11 +235,11 @@ namespace WFF_GenericHID_Test_Application
 
             //Plnim Data v outputBufferu
             //Byte0 = CMD
-            UInt32 AdActLo = (Byte)((AdAct & 0xFF) >> 0);  //Dole Byte
+            UInt32 AdActLo = Adresa & 0xFF;  //Dole Byte
             // Only the low 24 bits of Adresa reach the device, most significant byte first.
             // Example: 0x012345 is sent as 0x01, 0x23, 0x45; any bits above 23 are dropped.
-            UInt32 AdActHi = (Byte)((AdAct & 0xFF00) >> 8);  //Stredni Byte
-            UInt32 AdAct24 = (UInt32)((AdAct & 0xFF0000) >> 16); //Nejvetsi z 24 bitu
+            UInt32 AdActHi = (Adresa & 0xFF00) >> 8;  //Stredni Byte
+            UInt32 AdAct24 = (Adresa & 0xFF0000) >> 16; //Nejvetsi z 24 bitu
             outputBuffer[USB_PKT_PAR0] = (Byte)(AdAct24); //Nejvetsi par
             outputBuffer[USB_PKT_PAR1] = (Byte)(AdActHi); //Stredni par
             outputBuffer[USB_PKT_PAR2] = (Byte)(AdActLo); //Nejmensi par
@@ -279,18 +277,16 @@ namespace WFF_GenericHID_Test_Application
         //Cte data z flash od adresy Adresa o delce 32B do InBuffer
         public Boolean ReadFlash(UInt32 Adresa, byte[] InBuffer)
         {
-            UInt32 AdAct = Adresa;  //Adresa je UInt32 takze vysledek taky
-
             //Plnim prvni byte outputBufferu = Command
             outputBuffer[USB_PKT_CMD] = USB_CMD_READFLASH;
 
             //Plnim Data v outputBufferu
             //Byte0 = CMD
-            UInt32 AdActLo = (Byte)((AdAct & 0xFF) >> 0);  //Dole Byte
+            UInt32 AdActLo = Adresa & 0xFF;  //Dole Byte
             // The address encoding matches WriteFlash, 24 bits sent high byte first, so both
             // commands address the same flash location for the same Adresa.
-            UInt32 AdActHi = (Byte)((AdAct & 0xFF00) >> 8);  //Stredni Byte
-            UInt32 AdAct24 = (UInt32)((AdAct & 0xFF0000) >> 16); //Nejvetsi z 24 bitu
+            UInt32 AdActHi = (Adresa & 0xFF00) >> 8;  //Stredni Byte
+            UInt32 AdAct24 = (Adresa & 0xFF0000) >> 16; //Nejvetsi z 24 bitu
             outputBuffer[USB_PKT_PAR0] = (Byte)(AdAct24); //Nejvetsi par
             outputBuffer[USB_PKT_PAR1] = (Byte)(AdActHi); //Stredni par
             outputBuffer[USB_PKT_PAR2] = (Byte)(AdActLo); //Nejmensi par
