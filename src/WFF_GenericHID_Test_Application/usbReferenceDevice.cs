@@ -31,8 +31,8 @@ namespace WFF_GenericHID_Test_Application
         private const Byte USB_CMD_CLRERRORS = 12; //Mazani vsech interniho registru chyb
         private const Byte USB_CMD_TESTMODEZAP = 13; //Zapnuti testovaciho rezimu, bootloader se nebude moc presouvat at se neztrati zapnuty testovaci rezim
         /// <summary>
-        /// Configuration is transferred in 32-byte parts indexed by DataPart; this value is not
-        /// referenced by the methods shown.
+        /// Configuration is transferred in 32-byte parts indexed by DataPart; no method of this
+        /// class uses this value.
         /// </summary>
         private const Byte USB_CONFIG_PKT_NUM = 1; //Konfigurace jde na adresu 0x0020 ve firmware ve flash
 
